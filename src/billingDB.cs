@@ -71,7 +71,7 @@ namespace HomeDayCarePlus
 		
 		void enterInvRow(object sender, System.Windows.Forms.DataGridViewCellEventArgs e)
 		{
-			refreshNotes();
+			BeginInvoke(new MethodInvoker(refreshNotes)); // once the grid has selected the row
 		}
 		
 		
@@ -647,7 +647,7 @@ namespace HomeDayCarePlus
 			this.button4 = new System.Windows.Forms.Button();
 			this.button2 = new System.Windows.Forms.Button();
 			this.button3 = new System.Windows.Forms.Button();
-			this.invGridView = new System.Windows.Forms.DataGridView();
+			this.invGridView = new HomeDayCarePlus.gridView();
 			this.panel2 = new System.Windows.Forms.Panel();
 			this.inv_id = new System.Windows.Forms.DataGridViewTextBoxColumn();
 			this.cust_id = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -1017,7 +1017,6 @@ namespace HomeDayCarePlus
 			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			this.BackColor = System.Drawing.Color.CornflowerBlue;
-			this.ClientSize = new System.Drawing.Size(868, 528);
 			this.ControlBox = false;
 			this.Controls.Add(this.comboBox2);
 			this.Controls.Add(this.comboBox1);
@@ -1033,6 +1032,7 @@ namespace HomeDayCarePlus
 			this.ShowInTaskbar = false;
 			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
 			this.Text = "Customer Billing";
+			this.ClientSize = new System.Drawing.Size(868, 528);
 			this.Load += new System.EventHandler(this.BillingDBLoad);
 			this.panel1.ResumeLayout(false);
 			((System.ComponentModel.ISupportInitialize)(this.invGridView)).EndInit();

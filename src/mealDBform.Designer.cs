@@ -53,7 +53,7 @@ namespace HomeDayCarePlus
             this.button3 = new System.Windows.Forms.Button();
             this.button1 = new System.Windows.Forms.Button();
             this.button2 = new System.Windows.Forms.Button();
-            this.mealGridView = new System.Windows.Forms.DataGridView();
+            this.mealGridView = new HomeDayCarePlus.gridView();
             this.meal_id = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.meal_type = new System.Windows.Forms.DataGridViewComboBoxColumn();
             this.meal_time = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -64,7 +64,7 @@ namespace HomeDayCarePlus
             this.tabPage5 = new System.Windows.Forms.TabPage();
             this.tabPage6 = new System.Windows.Forms.TabPage();
             this.flowLayoutPanel1 = new System.Windows.Forms.FlowLayoutPanel();
-            this.schGridView = new System.Windows.Forms.DataGridView();
+            this.schGridView = new HomeDayCarePlus.gridView();
             this.sch_id = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.sch_name = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.monday = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -546,7 +546,6 @@ namespace HomeDayCarePlus
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.Color.CornflowerBlue;
-            this.ClientSize = new System.Drawing.Size(959, 556);
             this.ControlBox = false;
             this.Controls.Add(this.tabControl2);
             this.Controls.Add(this.label3);
@@ -556,6 +555,7 @@ namespace HomeDayCarePlus
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "Meal Plan Database";
+            this.ClientSize = new System.Drawing.Size(959, 556);
             this.Load += new System.EventHandler(this.mealDB_Load);
             this.tabPage2.ResumeLayout(false);
             this.tabPage2.PerformLayout();

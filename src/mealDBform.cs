@@ -275,7 +275,7 @@ namespace HomeDayCarePlus
 
         private void enterMealRow(System.Object sender, DataGridViewCellEventArgs e)
         {
-            refreshComments();
+            BeginInvoke(new MethodInvoker(refreshComments)); // once the grid has selected the row
         }
 
         private void leaveMealRow(System.Object sender, DataGridViewCellEventArgs e)
@@ -675,7 +675,7 @@ namespace HomeDayCarePlus
 
         private void refreshSchDays()
         {
-            if ((schGridView.Rows.Count == 0) || (schGridView.SelectedRows.Count == 0))
+            if ((schGridView.Rows.Count == 0) || (schGridView.SelectedCells.Count == 0))
                 return;
             string[] dayName = { "Monday", "Tuesday", "Wednesday", "Thursday", "Friday", "Saturday", "Sunday" };
             Label[] dayLabel = new Label[dayName.Length];
@@ -814,7 +814,7 @@ namespace HomeDayCarePlus
 
         private void enterSchRow(System.Object sender, DataGridViewCellEventArgs e)
         {
-            refreshSchDays();
+            BeginInvoke(new MethodInvoker(refreshSchDays)); // once the grid has selected the row
         }
 
         private void leaveSchRow(System.Object sender, DataGridViewCellEventArgs e)

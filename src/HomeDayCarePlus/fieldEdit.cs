@@ -206,7 +206,7 @@ namespace HomeDayCarePlus
 					if(i == boolCols[j])
 	        		{
 		        		inTypes[count] = types.Boolean;
-		        		if(inValues[count].ToLower().Equals("checked"))
+		        		if(inValues[count].ToLower().Equals("checked") || inValues[count].Equals("True"))
 		        			inValues[count] = "True";
 		        		else
 		        			inValues[count] = "False";
@@ -441,7 +441,6 @@ namespace HomeDayCarePlus
 			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			this.BackColor = System.Drawing.Color.CornflowerBlue;
-			this.ClientSize = new System.Drawing.Size(662, 371);
 			this.ControlBox = false;
 			this.Controls.Add(this.flowLayoutPanel1);
 			this.Controls.Add(this.panel1);
@@ -450,6 +449,7 @@ namespace HomeDayCarePlus
 			this.ShowInTaskbar = false;
 			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
 			this.Text = "Field Editor";
+			this.ClientSize = new System.Drawing.Size(662, 371);
 			this.Load += new System.EventHandler(this.FieldEditLoad);
 			this.panel1.ResumeLayout(false);
 			this.ResumeLayout(false);

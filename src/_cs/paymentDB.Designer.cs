@@ -35,7 +35,7 @@ namespace HomeDayCarePlus
         {
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle1 = new System.Windows.Forms.DataGridViewCellStyle();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(HomeDayCarePlus.paymentDB));
-            this.payGridView = new System.Windows.Forms.DataGridView();
+            this.payGridView = new HomeDayCarePlus.gridView();
             this.panel1 = new System.Windows.Forms.Panel();
             this.button7 = new System.Windows.Forms.Button();
             this.button9 = new System.Windows.Forms.Button();

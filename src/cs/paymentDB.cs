@@ -104,7 +104,7 @@ namespace HomeDayCarePlus {
 		}
 		
 		private void enterPayRow(object sender, DataGridViewCellEventArgs e) {
-			refreshNotes();
+			BeginInvoke(new MethodInvoker(refreshNotes)); // once the grid has selected the row
 		}
 		
 		private void leavePayRow(object sender, DataGridViewCellEventArgs e) {
@@ -117,7 +117,7 @@ namespace HomeDayCarePlus {
 				myVal = myVal.Replace("$", "");
 				if(!utils.isNumeric(myVal, NumberStyles.Currency) && myVal.Length > 0) {
 					MessageBox.Show("Invalid Value", "Invalid Value");
-					payGridView.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = "$0.00";
+					payGridView.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = "0.00";
 					return;
 				}
 				else {
@@ -357,11 +357,13 @@ namespace HomeDayCarePlus {
 			int rowIdx = payGridView.SelectedCells[0].RowIndex;
 			string amountDue = "$0.00";
 			string invBillingCycle = DateTime.Today.ToShortDateString();
+			string invCustID = "";
 			if(myDataAccess.executeQuery("SELECT * FROM invoice WHERE inv_id = " + invID) && myDataAccess.startReader()) {
 				string tmpAD = Convert.ToString(myDataAccess.getColumn("amount_due", "invoice"));
 				char[] charSet = {'$'};
 				amountDue = tmpAD.Trim(charSet);
 				invBillingCycle = Convert.ToString(myDataAccess.getColumn("date_from", "invoice"));
+				invCustID = Convert.ToString(myDataAccess.getColumn("cust_id", "invoice"));
 				myDataAccess.stopReader();
 			}
 			DateTime payWkEnd = Convert.ToDateTime(payGridView.Rows[rowIdx].Cells[2].Value);
@@ -379,7 +381,7 @@ namespace HomeDayCarePlus {
 				prnRec = prnRec + Convert.ToString(utils.getSetupVal("city")) + ", " + Convert.ToString(utils.getSetupVal("provstate")) + " " + Convert.ToString(utils.getSetupVal("postalzip")) + "\r\n\r\n";
 				prnRec = prnRec + "Customer\r\n--------\r\n";
 				
-				if(myDataAccess.executeQuery("SELECT * FROM customer WHERE cust_id=" + payGridView.Rows[rowIdx].Cells[1].Value) && myDataAccess.startReader()) {
+				if(myDataAccess.executeQuery("SELECT * FROM customer WHERE cust_id=" + invCustID) && myDataAccess.startReader()) {
 					
 					prnRec = prnRec + Convert.ToString(myDataAccess.getColumn("first_name", "customer")) + " " + Convert.ToString(myDataAccess.getColumn("last_name", "customer")) + "\r\n";
 					prnRec = prnRec + Convert.ToString(myDataAccess.getColumn("address1", "customer")) + "\r\n";
