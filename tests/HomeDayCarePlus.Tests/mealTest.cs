@@ -169,6 +169,7 @@ namespace HomeDayCarePlus.Tests
 			Assert.Matches(@"Name: +Soup", text);
 			Assert.Matches(@"Time: +08:00:00", text);
 			Assert.Contains("Toast", text);
+			Assert.True(text.IndexOf('\f') < text.IndexOf("Toast"), "the four meals take more than a page");
 		}
 		
 		[Fact]
