@@ -26,10 +26,10 @@ namespace HomeDayCarePlus
 				runSql(File.ReadAllText(Path.Combine(Path.GetDirectoryName(path), "schema.sql")));
 		}
 		
-		private int runSql(string text)
+		private void runSql(string text)
 		{
 			using (SqliteCommand command = new SqliteCommand(text, connection))
-				return command.ExecuteNonQuery();
+				command.ExecuteNonQuery();
 		}
 		
 		/* runs a statement; true on success, false on an error */

@@ -10,7 +10,7 @@ namespace HomeDayCarePlus
 	{
 		private Form owner;
 		private PrintDocument document = new PrintDocument();
-		private string[] lines = new string[0];
+		private string[] lines;
 		private Font font;
 		private int nextLine;
 		
