@@ -124,7 +124,7 @@ namespace HomeDayCarePlus
 		private void InitializeComponent()
 		{
 			this.label3 = new System.Windows.Forms.Label();
-			this.lineGridView = new System.Windows.Forms.DataGridView();
+			this.lineGridView = new HomeDayCarePlus.gridView();
 			this.line_num = new System.Windows.Forms.DataGridViewTextBoxColumn();
 			this.desc = new System.Windows.Forms.DataGridViewTextBoxColumn();
 			this.amount = new System.Windows.Forms.DataGridViewTextBoxColumn();
