@@ -44,15 +44,23 @@ namespace HomeDayCarePlus
 			}
 		}
 		
-		/* the list's size in characters and in lines of its font */
+		/* the list's size in characters and in lines of its font, as far as the screen's working area holds it */
 		public void setWidth(int chars)
 		{
-			ClientSize = new System.Drawing.Size(Math.Max(chars * 6 + 10, 204), ClientSize.Height);
+			ClientSize = new System.Drawing.Size(Math.Min(Math.Max(chars * 6 + 10, 204), Screen.PrimaryScreen.WorkingArea.Width - (Width - ClientSize.Width)), ClientSize.Height);
 		}
 		
 		public void setHeight(int lines)
 		{
-			ClientSize = new System.Drawing.Size(ClientSize.Width, lines * listBox1.ItemHeight + 88);
+			ClientSize = new System.Drawing.Size(ClientSize.Width, Math.Min(lines * listBox1.ItemHeight + 88, Screen.PrimaryScreen.WorkingArea.Height - (Height - ClientSize.Height)));
+		}
+		
+		/* Mono centers the picker on its parent and, unlike .NET, does not keep it on the screen: move it inside the working area */
+		protected override void OnShown(EventArgs e)
+		{
+			System.Drawing.Rectangle area = Screen.PrimaryScreen.WorkingArea;
+			Location = new System.Drawing.Point(Math.Max(area.Left, Math.Min(Left, area.Right - Width)), Math.Max(area.Top, Math.Min(Top, area.Bottom - Height)));
+			base.OnShown(e);
 		}
 		
 		void Button2Click(object sender, EventArgs e)

@@ -154,6 +154,22 @@ namespace HomeDayCarePlus.Tests
 		}
 		
 		[Fact]
+		public void theMealPickerOpensWhollyOnTheScreen()
+		{
+			// built as a meal plan's day builds it, over the meal screen: Mono centers it on the active form, here given as its owner
+			openMeals();
+			pickForm picker = new pickForm("Select Meal", "Please select a meal", new[] { "0:Soup", "3:Toast" });
+			picker.setWidth(100);
+			picker.setHeight(50);
+			answer(delegate(Form dialog)
+			{
+				Assert.True(Screen.PrimaryScreen.WorkingArea.Contains(dialog.Bounds), dialog.Bounds + " is not on the screen");
+				button(dialog, "OK").PerformClick();
+			});
+			picker.ShowDialog(meals);
+		}
+		
+		[Fact]
 		public void printsTheSelectedMealOrAllMeals()
 		{
 			openMeals();
