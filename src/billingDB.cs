@@ -544,7 +544,7 @@ namespace HomeDayCarePlus
 		            	{
 							line = Convert.ToString(myDataAccess.getColumn("line_num","invoice_lines"));
 							line +=new string(' ',9 - line.Length) + Convert.ToString(myDataAccess.getColumn("desc","invoice_lines"));
-							line +=new string(' ',71 - line.Length) + Convert.ToString(myDataAccess.getColumn("amount","invoice_lines"));
+							line +=new string(' ',Math.Max(1, 71 - line.Length)) + Convert.ToString(myDataAccess.getColumn("amount","invoice_lines"));
 							content += line + "\r\n";
 		            	}
 		            	myDataAccess.stopReader();

@@ -97,7 +97,7 @@ namespace HomeDayCarePlus
 			int lineNum = 1;
 			if (myDataAccess.executeQuery("SELECT MAX(line_num) FROM invoice_lines WHERE inv_id = " + invID) && myDataAccess.getScalar() != DBNull.Value)
 				lineNum = Convert.ToInt32(myDataAccess.getScalar()) + 1;
-			lineGridView.Rows.Add(lineNum.ToString(), "", "$0.00");
+			lineGridView.Rows.Add(lineNum.ToString(), "", string.Format("{0:C}", 0));
 			lineGridView.Rows[lineGridView.Rows.Count-1].Selected = true;
 			saveLineRow(lineGridView.Rows.Count-1);
 			button2.Enabled = true;

@@ -248,13 +248,13 @@ namespace HomeDayCarePlus
             if (mealGridView.Rows.Count == 0)
                 return;
             string findStr = Convert.ToString(mealGridView.Rows[rowIdx].Cells[0].Value);
-            if (myDataAccess.executeQuery("SELECT * FROM mealschedule WHERE monday LIKE '%" + Convert.ToString(findStr)
-                + ",%'OR tuesday LIKE '%" + Convert.ToString(findStr)
-                + ",%'OR wednesday LIKE'%" + Convert.ToString(findStr)
-                + ",%'OR thursday LIKE'%" + Convert.ToString(findStr)
-                + ",%'OR friday LIKE'%" + Convert.ToString(findStr)
-                + ",%'OR saturday LIKE'%" + Convert.ToString(findStr)
-                + ",%'OR sunday LIKE'%" + Convert.ToString(findStr)
+            if (myDataAccess.executeQuery("SELECT * FROM mealschedule WHERE ','||monday LIKE '%," + Convert.ToString(findStr)
+                + ",%'OR ','||tuesday LIKE '%," + Convert.ToString(findStr)
+                + ",%'OR ','||wednesday LIKE'%," + Convert.ToString(findStr)
+                + ",%'OR ','||thursday LIKE'%," + Convert.ToString(findStr)
+                + ",%'OR ','||friday LIKE'%," + Convert.ToString(findStr)
+                + ",%'OR ','||saturday LIKE'%," + Convert.ToString(findStr)
+                + ",%'OR ','||sunday LIKE'%," + Convert.ToString(findStr)
                 + ",%'") && myDataAccess.startReader() && myDataAccess.hasRows())
             {
                 MessageBox.Show("You cannot delete this meal, you are using it in a meal schedule", "Error", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -391,7 +391,7 @@ namespace HomeDayCarePlus
                         if (mealGridView.Columns[col].Visible)
                         {
                             buffer = mealGridView.Columns[col].HeaderText + ":";
-                            buffer = buffer + new string(' ', 20 - buffer.Length) + mealGridView.Rows[row].Cells[col].Value.ToString();
+                            buffer = buffer + new string(' ', 20 - buffer.Length) + Convert.ToString(mealGridView.Rows[row].Cells[col].Value);
                             printWord = printWord + buffer + "\r\n";
                         }
                     }
@@ -437,7 +437,7 @@ namespace HomeDayCarePlus
                     if (mealGridView.Columns[col].Visible)
                     {
                         buffer = mealGridView.Columns[col].HeaderText + ":";
-                        buffer = buffer + new string(' ', 20 - buffer.Length) + mealGridView.Rows[row].Cells[col].Value.ToString();
+                        buffer = buffer + new string(' ', 20 - buffer.Length) + Convert.ToString(mealGridView.Rows[row].Cells[col].Value);
                         printWord = printWord + buffer + "\r\n";
                     }
                 }
@@ -504,7 +504,7 @@ namespace HomeDayCarePlus
 
         private void handleCellClickTime(object sender, DataGridViewCellEventArgs e)
         {
-            if (e.ColumnIndex != 2)
+            if (e.ColumnIndex != 2 || e.RowIndex < 0)
                 return;
 
             datePicker pickDate = new datePicker(true);
@@ -835,7 +835,7 @@ namespace HomeDayCarePlus
 
         private void handleCellClickSchMeal(object sender, DataGridViewCellEventArgs e)
         {
-            if (e.ColumnIndex < 2)
+            if (e.ColumnIndex < 2 || e.RowIndex < 0)
                 return;
 
             string dayStr = null;
@@ -900,7 +900,8 @@ namespace HomeDayCarePlus
                 schPicker.setMulti();
                 if (dayStr.Length > 0)
                     schPicker.setPicked(selStr);
-                schPicker.ShowDialog();
+                if (schPicker.ShowDialog() != DialogResult.OK)
+                    return; // Cancel keeps the day's meals
                 if (schPicker.rtnPickStr == null)
                     dayStr = "";
                 else

@@ -71,6 +71,7 @@ namespace HomeDayCarePlus
 				listBox1.SelectedItems.CopyTo(picked, 0);
 				rtnPickStr = string.Join(",", picked);
 			}
+			DialogResult = DialogResult.OK; // tells OK with nothing picked from Cancel, where rtnPickStr is null too
 			Close();
 		}
 		

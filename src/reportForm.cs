@@ -60,6 +60,7 @@ namespace HomeDayCarePlus
 			preview.Width = 800;
 			preview.Height = 600;
 			preview.ShowDialog(owner);
+			preview.Dispose();
 		}
 		
 		/* prints to the default printer */

@@ -49,7 +49,7 @@ namespace HomeDayCarePlus
 			this.inRead = strReadOnly;
 			this.inTypes = inTypes;
 			this.disableCols = disableCols;
-			strValues = inValues;
+			strValues = null; // until OK or Apply gives the edited values: Cancel alone changes nothing
 		}
 		
 		public string[] getValues()
@@ -89,6 +89,7 @@ namespace HomeDayCarePlus
 					numStr = numStr.Replace("-", "");
 					numStr = numStr.Replace("(", "");
 					numStr = numStr.Replace(")", "");
+					numStr = numStr.Replace(" ", "");
 					if(!utils.isNumeric(numStr, NumberStyles.Integer) && numStr.Length > 0)
 					{
 						error = true;
@@ -109,7 +110,7 @@ namespace HomeDayCarePlus
 					}
 					else
 					{
-						numStr = Convert.ToString(myValue[uu].Text);
+						numStr = Convert.ToString(myValue[uu].Text).Trim();
 						numStr = numStr.Replace("$", "");
 						if(numStr.Length == 0)
 							numStr = "0.00";
@@ -217,6 +218,7 @@ namespace HomeDayCarePlus
 			
 			fieldEdit f = new fieldEdit(inLabels, inValues, inRead, inTypes, disableCols);
 			f.ShowDialog();
+			f.Dispose();
 			
 			int adjCount = 0;
 			if(f.strValues != null)
@@ -302,6 +304,7 @@ namespace HomeDayCarePlus
 	        	}
 			}
 			dp.ShowDialog();
+			dp.Dispose();
 			if(!dp.chosenDate)
 				return;
 			v.Text = dp.dateValue.ToShortDateString();
@@ -326,6 +329,7 @@ namespace HomeDayCarePlus
 					pf.setPickedIdx(0);
 			}
 			pf.ShowDialog();
+			pf.Dispose();
 			if(pf.rtnPickStr == null)
 				return;
 			if(pf.rtnPickStr.ToLower().Equals("true"))
@@ -347,7 +351,8 @@ namespace HomeDayCarePlus
 		void Button2Click(object sender, EventArgs e)
 		{
 			strValues = getValues();
-			Close();
+			if(strValues != null) // else the error box names the fields to mend, and the editor stays open
+				Close();
 		}
 		void button1_Click(object sender, EventArgs e)
 		{

@@ -71,7 +71,7 @@ namespace HomeDayCarePlus {
 		}
 		
 		private void handleCellDateClick(object sender, DataGridViewCellEventArgs e) {
-			if(e.ColumnIndex == 1 || e.ColumnIndex == 2) {
+			if((e.ColumnIndex == 1 || e.ColumnIndex == 2) && e.RowIndex > -1) {
 				datePicker pickDate = new datePicker(false);
 				if(Convert.ToString(payGridView.Rows[e.RowIndex].Cells[e.ColumnIndex].Value).Length > 0) {
 					DateTime myDate = DateTime.Parse(Convert.ToString(payGridView.Rows[e.RowIndex].Cells[e.ColumnIndex].Value));
@@ -193,7 +193,7 @@ namespace HomeDayCarePlus {
 				tmpVal = Convert.ToString(myDataAccess.getColumn("taxes", "invoice"));
 				chrSet = new char[1] {'$'};
 				taxes = tmpVal.Trim(chrSet);
-				invBalance = Convert.ToDouble(subTotal) + Convert.ToDouble(taxes);
+				invBalance = double.Parse(subTotal, NumberStyles.Currency) + double.Parse(taxes, NumberStyles.Currency);
 				myDataAccess.stopReader();
 			}
 			

@@ -1,4 +1,6 @@
 using System;
+using System.Globalization;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -135,9 +137,15 @@ namespace HomeDayCarePlus.Tests
 					fieldBox(editor, "Amount Paid").Text = "ten";
 					button(editor, "OK").PerformClick();
 				},
-				press("OK"));
+				press("OK"),
+				delegate(Form editor)
+				{
+					// the editor stays open on the edits, to mend them or cancel
+					Assert.Equal("changed", fieldBox(editor, "Description").Text);
+					button(editor, "Cancel").PerformClick();
+				});
 			click(billing, "button7");
-			Assert.Equal(new[] { "Field Editor", "Error" }, captions.ToArray());
+			Assert.Equal(new[] { "Field Editor", "Error", "Field Editor" }, captions.ToArray());
 			Assert.Equal("December care $0.00", sql("SELECT \"desc\" || ' ' || amount_paid FROM invoice WHERE inv_id = 0"));
 		}
 		
@@ -172,6 +180,26 @@ namespace HomeDayCarePlus.Tests
 			Assert.Equal("$75.50", sql("SELECT subtotal FROM invoice WHERE inv_id = 1"));
 			Assert.Equal("$0.00", sql("SELECT taxes FROM invoice WHERE inv_id = 1"));
 			Assert.Equal("$75.50", sql("SELECT amount_due FROM invoice WHERE inv_id = 1"));
+			
+			// in a culture whose currency is not the dollar, a new invoice's lines give its totals in that currency
+			CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+			Thread.CurrentThread.CurrentCulture = new CultureInfo("en-GB");
+			try
+			{
+				click(billing, "button1");
+				answer(delegate(Form lines)
+				{
+					button(lines, "New Line").PerformClick();
+					edit(field<DataGridView>(lines, "lineGridView"), 2, 0, "20");
+					button(lines, "Back").PerformClick();
+				});
+				click(billing, "button3");
+				Assert.Equal("£20.00 £20.00", sql("SELECT subtotal || ' ' || amount_due FROM invoice WHERE inv_id = 3"));
+			}
+			finally
+			{
+				Thread.CurrentThread.CurrentCulture = culture;
+			}
 		}
 		
 		[Fact]
@@ -204,12 +232,14 @@ namespace HomeDayCarePlus.Tests
 		public void printsTheInvoiceWithItsLinesAndTotals()
 		{
 			openBilling(1);
+			sql("INSERT INTO invoice_lines VALUES (0, 3, 'Full-day care with lunch, two snacks and the afternoon nature walk', '$9.00')");
 			answer(press("No"));
 			string text = printed(delegate { click(billing, "button9"); });
 			Assert.Contains("Invoice #   : 00000000", text);
 			Assert.Contains("Ann Smith", text);
 			Assert.Matches(@"1 +Full days +\$100\.00", text);
 			Assert.Matches(@"2 +Half days +\$50\.00", text);
+			Assert.Matches(@"3 +Full-day care with lunch, two snacks and the afternoon nature walk +\$9\.00", text);
 			Assert.Matches(@"Subtotal +: \$100\.00", text);
 			Assert.Matches(@"Amount Due +: \$110\.00", text);
 			Assert.Contains("Thank you", text);

@@ -91,12 +91,15 @@ namespace HomeDayCarePlus.Tests
 			click(meals, "button2");
 			Assert.Equal("1", sql("SELECT COUNT(*) FROM meal WHERE meal_id = 1"));
 			
+			// a plan that uses meal 13 does not hold meal 3
+			sql("INSERT INTO meal (meal_id, name) VALUES (13, 'Crackers')");
+			sql("UPDATE mealschedule SET friday = '13,' WHERE sch_id = 1");
 			clickRow(mealGrid, 3);
 			answer(press("Yes"), press("OK"));
 			click(meals, "button2");
 			Assert.Equal(new[] { "Error", "Question", "Success" }, captions.ToArray());
 			Assert.Equal("0", sql("SELECT COUNT(*) FROM meal WHERE meal_id = 3"));
-			Assert.Equal(new[] { "Soup", "Oatmeal", "Apple" }, column(mealGrid, 3));
+			Assert.Equal(new[] { "Soup", "Oatmeal", "Apple", "Crackers" }, column(mealGrid, 3));
 		}
 		
 		[Fact]
@@ -136,6 +139,14 @@ namespace HomeDayCarePlus.Tests
 			});
 			raise(planGrid, "CellDoubleClick", 2, 2);
 			Assert.Equal("0,3,", sql("SELECT monday FROM mealschedule WHERE sch_id = 2"));
+			
+			// Cancel keeps the day's meals, OK with none picked empties the day
+			answer(press("Cancel"));
+			raise(planGrid, "CellDoubleClick", 2, 2);
+			Assert.Equal("0,3,", sql("SELECT monday FROM mealschedule WHERE sch_id = 2"));
+			answer(pick());
+			raise(planGrid, "CellDoubleClick", 2, 2);
+			Assert.Equal("", sql("SELECT monday FROM mealschedule WHERE sch_id = 2"));
 			
 			clickRow(planGrid, 1);
 			Application.DoEvents();
@@ -180,6 +191,7 @@ namespace HomeDayCarePlus.Tests
 			Assert.DoesNotContain("Soup", text);
 			Assert.Matches(@"Allergy Notes\s+-+\s+nuts", text);
 			
+			click(meals, "button1"); // a new meal, its cells still empty
 			answer(pick("All Meals"), press("No"));
 			text = printed(delegate { click(meals, "button9"); });
 			Assert.Matches(@"Name: +Soup", text);
