@@ -575,14 +575,14 @@ namespace HomeDayCarePlus
 			if (invGridView.Rows.Count == 0)
 				return;
 			
-			int[] formatIdx = {3,5,6};
-			int[] exactIdx ={};
+			int[] dateIdx = {3,5,6};
+			int[] numberIdx ={};
 			int[] currencyIdx ={8,9,10,11};
-			int[] roundIdx ={};	
-			int[] multiFormatIdx ={13};	
+			int[] phoneIdx ={};	
+			int[] boolIdx ={13};	
 			
-			if (fieldEdit.editFields(invGridView, formatIdx, exactIdx, currencyIdx, 
-				                     roundIdx,multiFormatIdx, null))
+			if (fieldEdit.editFields(invGridView, dateIdx, numberIdx, currencyIdx, 
+				                     phoneIdx,boolIdx, null))
 				saveInvoiceRow();
 			
 		}

@@ -37,7 +37,7 @@ namespace HomeDayCarePlus
 			Boolean
 		}
 		
-		public fieldEdit(string[] inLabels, string[] inValues, bool[] strReadOnly, types[] inTypes, int[] disableCols)
+		public fieldEdit(string[] inLabels, string[] inValues, bool[] inRead, types[] inTypes, int[] disableCols)
 		{
 			//
 			// The InitializeComponent() call is required for Windows Forms designer support.
@@ -46,7 +46,7 @@ namespace HomeDayCarePlus
 			
 			this.inLabels = inLabels;
 			this.inValues = inValues;
-			this.inRead = strReadOnly;
+			this.inRead = inRead;
 			this.inTypes = inTypes;
 			this.disableCols = disableCols;
 			strValues = null; // until OK or Apply gives the edited values: Cancel alone changes nothing
@@ -58,34 +58,34 @@ namespace HomeDayCarePlus
 			bool error = false;
 			string errorFields = "";
 			
-			for(int uu=0;uu<myValue.Length; uu++)
+			for(int i=0;i<myValue.Length; i++)
 			{
 				string numStr;
-				if(inTypes[uu] == types.Boolean)
+				if(inTypes[i] == types.Boolean)
 				{
-					numStr = Convert.ToString(myValue[uu].Text);
+					numStr = myValue[i].Text;
 					if(!numStr.Equals("True") && !numStr.Equals("False"))
 					{
 						error = true;
-						errorFields += myLabel[uu].Text + " ";
+						errorFields += myLabel[i].Text + " ";
 					}
 					else
-						myValue[uu].Text = numStr;
+						myValue[i].Text = numStr;
 				}
-				else if(inTypes[uu] == types.Number)
+				else if(inTypes[i] == types.Number)
 				{
-					numStr = Convert.ToString(myValue[uu].Text);
+					numStr = myValue[i].Text;
 					if(!utils.isNumeric(numStr, NumberStyles.Integer) && numStr.Length > 0)
 					{
 						error = true;
-						errorFields +=  myLabel[uu].Text + " ";
+						errorFields +=  myLabel[i].Text + " ";
 					}
 					else
-						myValue[uu].Text = numStr;
+						myValue[i].Text = numStr;
 				}
-				else if(inTypes[uu] == types.Phone)
+				else if(inTypes[i] == types.Phone)
 				{
-					numStr = Convert.ToString(myValue[uu].Text);
+					numStr = myValue[i].Text;
 					numStr = numStr.Replace("-", "");
 					numStr = numStr.Replace("(", "");
 					numStr = numStr.Replace(")", "");
@@ -93,24 +93,24 @@ namespace HomeDayCarePlus
 					if(!utils.isNumeric(numStr, NumberStyles.Integer) && numStr.Length > 0)
 					{
 						error = true;
-						errorFields +=  myLabel[uu].Text + " ";
+						errorFields +=  myLabel[i].Text + " ";
 					}
 					else
-						myValue[uu].Text = numStr;
+						myValue[i].Text = numStr;
 				}
-				else if(inTypes[uu] == types.Currency)
+				else if(inTypes[i] == types.Currency)
 				{
-					numStr = Convert.ToString(myValue[uu].Text);
+					numStr = myValue[i].Text;
 					numStr = numStr.Trim();
 					numStr = numStr.Replace("$", "");
 					if(!utils.isNumeric(numStr, NumberStyles.Currency) && numStr.Length > 0)
 					{
 						error = true;
-						errorFields += myLabel[uu].Text + " ";
+						errorFields += myLabel[i].Text + " ";
 					}
 					else
 					{
-						numStr = Convert.ToString(myValue[uu].Text).Trim();
+						numStr = myValue[i].Text.Trim();
 						numStr = numStr.Replace("$", "");
 						if(numStr.Length == 0)
 							numStr = "0.00";
@@ -124,10 +124,10 @@ namespace HomeDayCarePlus
 						{
 							numStr = numStr.Substring(0, numStr.Length - (numStr.Length - numStr.IndexOf(".") - 3));
 						}
-						myValue[uu].Text = numStr;
+						myValue[i].Text = numStr;
 					}
 				}
-				rtnValues[uu] = myValue[uu].Text;
+				rtnValues[i] = myValue[i].Text;
 			}
 			if(error)
 			{
@@ -137,7 +137,7 @@ namespace HomeDayCarePlus
 			return rtnValues;
 		}
 		
-		public static bool editFields(System.Windows.Forms.DataGridView myGrid, int[] dateCols, int[] nummCols, int[] currCols, int[] phoneCols, int[] boolCols, int[] disableCols)
+		public static bool editFields(System.Windows.Forms.DataGridView myGrid, int[] dateCols, int[] numCols, int[] currCols, int[] phoneCols, int[] boolCols, int[] disableCols)
 		{
 			//Get the selected row
 			int selRow = myGrid.SelectedCells[0].RowIndex;
@@ -176,8 +176,8 @@ namespace HomeDayCarePlus
 		        		inTypes[count] = types.Date;
 		        		break;
 	        		}
-	        	for(int j=0;j<nummCols.Length;j++)
-					if(i == nummCols[j])
+	        	for(int j=0;j<numCols.Length;j++)
+					if(i == numCols[j])
 	        		{
 		        		inTypes[count] = types.Number;
 		        		break;
@@ -241,42 +241,42 @@ namespace HomeDayCarePlus
 			myLabel = new Label[inLabels.Length];
 			myValue = new TextBox[inValues.Length];
 			
-			for(int photoi=0;photoi<inLabels.Length;photoi++)
+			for(int i=0;i<inLabels.Length;i++)
 			{
-				myLabel[photoi] = new Label();
-				myLabel[photoi].Text = inLabels[photoi]+":";
-				myLabel[photoi].Width = 100;
+				myLabel[i] = new Label();
+				myLabel[i].Text = inLabels[i]+":";
+				myLabel[i].Width = 100;
 				
-				myValue[photoi] = new TextBox();
-				myValue[photoi].Text = inValues[photoi];
-				myValue[photoi].Width = 160;
-				myValue[photoi].ReadOnly = inRead[photoi];
+				myValue[i] = new TextBox();
+				myValue[i].Text = inValues[i];
+				myValue[i].Width = 160;
+				myValue[i].ReadOnly = inRead[i];
 				
 				FlowLayoutPanel myPanel = new FlowLayoutPanel();
 				myPanel.Width = 310;
 				myPanel.Height = 30;
 				myPanel.BackColor = Color.Aquamarine;
 				
-				myPanel.Controls.Add(myLabel[photoi]);
-				myPanel.Controls.Add(myValue[photoi]);
+				myPanel.Controls.Add(myLabel[i]);
+				myPanel.Controls.Add(myValue[i]);
 				
-				if(inTypes[photoi] == types.Date || inTypes[photoi] == types.Boolean)
+				if(inTypes[i] == types.Date || inTypes[i] == types.Boolean)
 				{
-					myValue[photoi].Width = 120;
-					myValue[photoi].ReadOnly = true;
+					myValue[i].Width = 120;
+					myValue[i].ReadOnly = true;
 					Button mySel = new Button();
 					mySel.Width = 50;
 					mySel.Height = 20;
 					mySel.Visible = true;
 					mySel.BackColor = Color.LightGray;
 					mySel.ForeColor = Color.Black;
-					mySel.Tag = myValue[photoi];
-					if(inTypes[photoi] == types.Date)
+					mySel.Tag = myValue[i];
+					if(inTypes[i] == types.Date)
 					{
 						mySel.Text = "Select Date";
 						mySel.Click += new EventHandler(this.dateSelect);
 					}
-					else if(inTypes[photoi] == types.Boolean)
+					else if(inTypes[i] == types.Boolean)
 					{
 						mySel.Text = "Select Value";
 						mySel.Click += new EventHandler(this.boolSelect);

@@ -555,13 +555,13 @@ namespace HomeDayCarePlus
 
         private void editMeal()
         {
-            int[] skipHeadIndex = {};
-            int[] addCBIndex = {};
-            int[] addTBIndex = {};
-            int[] addDateIndex = { };
-            int[] numberOnlyIndex = { };
-            if (fieldEdit.editFields(mealGridView, skipHeadIndex,addCBIndex,addTBIndex,
-                addDateIndex,numberOnlyIndex,null))
+            int[] dateIdx = {};
+            int[] numberIdx = {};
+            int[] currencyIdx = {};
+            int[] phoneIdx = { };
+            int[] boolIdx = { };
+            if (fieldEdit.editFields(mealGridView, dateIdx,numberIdx,currencyIdx,
+                phoneIdx,boolIdx,null))
                 saveMealRow();
         }
 
@@ -609,13 +609,13 @@ namespace HomeDayCarePlus
         //sch stuff
         private void editSch()
         {
-            int[] skipHeadIndex = { };
-            int[] addCBIndex = { };
-            int[] addTBIndex = { };
-            int[] addDateIndex = {  };
-            int[] numberOnlyIndex = { };
-            if (fieldEdit.editFields(schGridView, skipHeadIndex, addCBIndex, addTBIndex,
-                addDateIndex, numberOnlyIndex, null))
+            int[] dateIdx = { };
+            int[] numberIdx = { };
+            int[] currencyIdx = { };
+            int[] phoneIdx = {  };
+            int[] boolIdx = { };
+            if (fieldEdit.editFields(schGridView, dateIdx, numberIdx, currencyIdx,
+                phoneIdx, boolIdx, null))
                 saveSchRow();
         }
 
