@@ -114,33 +114,33 @@ namespace HomeDayCarePlus
             if (mealGridView.SelectedCells.Count > 0)
             {
                 int rowIdx = mealGridView.SelectedCells[0].RowIndex;
-                string specialID = Convert.ToString(mealGridView.Rows[rowIdx].Cells[0].Value);
+                string selMealID = Convert.ToString(mealGridView.Rows[rowIdx].Cells[0].Value);
                 textBox1.Enabled = true;
                 textBox3.Enabled = true;
                 textBox4.Enabled = true;
                 textBox5.Enabled = true;
-                if (myDataAccess.executeQuery("SELECT * FROM meal WHERE meal.meal_id=" + specialID) &&
+                if (myDataAccess.executeQuery("SELECT * FROM meal WHERE meal.meal_id=" + selMealID) &&
                 myDataAccess.startReader())
                 {
                     myDataAccess.getNext();
                     textBox1.Text = Convert.ToString(myDataAccess.getColumn("notes","meal"));
                     myDataAccess.stopReader();
                 }
-                if (myDataAccess.executeQuery("SELECT * FROM meal WHERE meal.meal_id=" + specialID) &&
+                if (myDataAccess.executeQuery("SELECT * FROM meal WHERE meal.meal_id=" + selMealID) &&
                 myDataAccess.startReader())
                 {
                     myDataAccess.getNext();
                     textBox3.Text = Convert.ToString(myDataAccess.getColumn("prep_notes", "meal"));
                     myDataAccess.stopReader();
                 }
-                if (myDataAccess.executeQuery("SELECT * FROM meal WHERE meal.meal_id=" + specialID) &&
+                if (myDataAccess.executeQuery("SELECT * FROM meal WHERE meal.meal_id=" + selMealID) &&
                 myDataAccess.startReader())
                 {
                     myDataAccess.getNext();
                     textBox4.Text = Convert.ToString(myDataAccess.getColumn("cooking_notes", "meal"));
                     myDataAccess.stopReader();
                 }
-                if (myDataAccess.executeQuery("SELECT * FROM meal WHERE meal.meal_id=" + specialID) &&
+                if (myDataAccess.executeQuery("SELECT * FROM meal WHERE meal.meal_id=" + selMealID) &&
                 myDataAccess.startReader())
                 {
                     myDataAccess.getNext();
@@ -174,16 +174,16 @@ namespace HomeDayCarePlus
                 textBox4.Text = "";
                 textBox5.Text = "";
                 mealGridView.FirstDisplayedScrollingRowIndex = mealGridView.Rows.Count - 1;
-                int specialID = -1;
+                int nextMealID = -1;
                 if (myDataAccess.executeQuery("SELECT MAX(meal_id) from meal"))
                 {
                     if (myDataAccess.getScalar() == DBNull.Value)
-                        specialID = 0;
+                        nextMealID = 0;
                     else
-                        specialID = Convert.ToInt32(myDataAccess.getScalar()) + 1;
+                        nextMealID = Convert.ToInt32(myDataAccess.getScalar()) + 1;
                     try
                     {
-                        mealGridView.Rows[mealGridView.Rows.Count - 1].Cells[0].Value = Convert.ToString(specialID);
+                        mealGridView.Rows[mealGridView.Rows.Count - 1].Cells[0].Value = Convert.ToString(nextMealID);
                     }
                     catch (Exception ex)
                     {
@@ -207,9 +207,9 @@ namespace HomeDayCarePlus
                 {
                     string[] keyNames = new string[mealGridView.Columns.Count + 4];
                     string[] keyValues = new string[mealGridView.Columns.Count + 4];
-                    int rowIdx = -1;
+                    int selMealID = -1;
                     int curRow = mealGridView.SelectedCells[0].RowIndex;
-                    rowIdx = Convert.ToInt32(mealGridView.Rows[curRow].Cells[0].Value);
+                    selMealID = Convert.ToInt32(mealGridView.Rows[curRow].Cells[0].Value);
                     for (int i = 0; i < mealGridView.Columns.Count; ++i)
                     {
                         keyNames[i] = "S:" + mealGridView.Columns[i].Name;
@@ -229,9 +229,9 @@ namespace HomeDayCarePlus
                     keyValues[mealGridView.Columns.Count + 3] = textBox5.Text;
 
                     if ((myDataAccess.executeQuery("SELECT meal_id FROM meal where meal_id = " +
-                        Convert.ToString(rowIdx)) && myDataAccess.startReader()) &&
+                        Convert.ToString(selMealID)) && myDataAccess.startReader()) &&
                         myDataAccess.hasRows())
-                        myDataAccess.updateData("meal", keyNames, keyValues, "where meal_id = " + Convert.ToString(rowIdx));
+                        myDataAccess.updateData("meal", keyNames, keyValues, "where meal_id = " + Convert.ToString(selMealID));
                     else
                         myDataAccess.insertData("meal", keyNames, keyValues);
                 }
@@ -364,15 +364,15 @@ namespace HomeDayCarePlus
             {
                 string printWord = "";
                 string buffer = "";
-                string part1 = "", part2 = "", part3="", part4 = "";
+                string notes = "", prepNotes = "", cookingNotes="", allergyNotes = "";
 
                 printWord = this.Text + "\r\n" + new string('-',this.Text.Length) + "\r\n\r\n";
                 for (int row = 0; row < mealGridView.Rows.Count; ++row)
                 {
-                    part1 = "";
-                    part2 = "";
-                    part3 = "";
-                    part4 = "";
+                    notes = "";
+                    prepNotes = "";
+                    cookingNotes = "";
+                    allergyNotes = "";
                     for (int col = 0; col < mealGridView.Columns.Count; ++col)
                     {
                         if (col == 0)
@@ -380,10 +380,10 @@ namespace HomeDayCarePlus
                             if (myDataAccess.executeQuery("SELECT * FROM meal WHERE meal.meal_id=" +
                                 mealGridView.Rows[row].Cells[0].Value.ToString()) && myDataAccess.startReader())
                             {
-                                part1 = Convert.ToString(myDataAccess.getColumn("notes", "meal"));
-                                part2 = Convert.ToString(myDataAccess.getColumn("prep_notes", "meal"));
-                                part3 = Convert.ToString(myDataAccess.getColumn("cooking_notes", "meal"));
-                                part4 = Convert.ToString(myDataAccess.getColumn("allergy_notes", "meal"));
+                                notes = Convert.ToString(myDataAccess.getColumn("notes", "meal"));
+                                prepNotes = Convert.ToString(myDataAccess.getColumn("prep_notes", "meal"));
+                                cookingNotes = Convert.ToString(myDataAccess.getColumn("cooking_notes", "meal"));
+                                allergyNotes = Convert.ToString(myDataAccess.getColumn("allergy_notes", "meal"));
                                 myDataAccess.stopReader();
                             }
                         }
@@ -395,10 +395,10 @@ namespace HomeDayCarePlus
                             printWord = printWord + buffer + "\r\n";
                         }
                     }
-                    printWord = printWord + "\r\n\r\nNotes\r\n-----\r\n" + part1;
-                    printWord = printWord + "\r\n\r\nPrep Notes\r\n----------\r\n" + part2;
-                    printWord = printWord + "\r\n\r\nCooking Notes\r\n-------------\r\n" + part3;
-                    printWord = printWord + "\r\n\r\nAllergy Notes\r\n-------------\r\n" + part4;
+                    printWord = printWord + "\r\n\r\nNotes\r\n-----\r\n" + notes;
+                    printWord = printWord + "\r\n\r\nPrep Notes\r\n----------\r\n" + prepNotes;
+                    printWord = printWord + "\r\n\r\nCooking Notes\r\n-------------\r\n" + cookingNotes;
+                    printWord = printWord + "\r\n\r\nAllergy Notes\r\n-------------\r\n" + allergyNotes;
 
                     printWord += "\r\n------------------------------------------------------\r\n";
                 }
@@ -415,7 +415,7 @@ namespace HomeDayCarePlus
             {
                 string printWord = "";
                 string buffer = "";
-                string part1 = "", part2 = "", part3 = "", part4 = "";
+                string notes = "", prepNotes = "", cookingNotes = "", allergyNotes = "";
 
                 printWord = this.Text + "\r\n" + new string('-', this.Text.Length) + "\r\n\r\n";
                 int row = mealGridView.SelectedCells[0].RowIndex;
@@ -426,10 +426,10 @@ namespace HomeDayCarePlus
                         if (myDataAccess.executeQuery("SELECT * FROM meal WHERE meal.meal_id=" +
                             mealGridView.Rows[row].Cells[0].Value.ToString()) && myDataAccess.startReader())
                         {
-                            part1 = Convert.ToString(myDataAccess.getColumn("notes", "meal"));
-                            part2 = Convert.ToString(myDataAccess.getColumn("prep_notes", "meal"));
-                            part3 = Convert.ToString(myDataAccess.getColumn("cooking_notes", "meal"));
-                            part4 = Convert.ToString(myDataAccess.getColumn("allergy_notes", "meal"));
+                            notes = Convert.ToString(myDataAccess.getColumn("notes", "meal"));
+                            prepNotes = Convert.ToString(myDataAccess.getColumn("prep_notes", "meal"));
+                            cookingNotes = Convert.ToString(myDataAccess.getColumn("cooking_notes", "meal"));
+                            allergyNotes = Convert.ToString(myDataAccess.getColumn("allergy_notes", "meal"));
                             myDataAccess.stopReader();
                         }
                     }
@@ -441,10 +441,10 @@ namespace HomeDayCarePlus
                         printWord = printWord + buffer + "\r\n";
                     }
                 }
-                printWord = printWord + "\r\n\r\nNotes\r\n-----\r\n" + part1;
-                printWord = printWord + "\r\n\r\nPrep Notes\r\n----------\r\n" + part2;
-                printWord = printWord + "\r\n\r\nCooking Notes\r\n-------------\r\n" + part3;
-                printWord = printWord + "\r\n\r\nAllergy Notes\r\n-------------\r\n" + part4;
+                printWord = printWord + "\r\n\r\nNotes\r\n-----\r\n" + notes;
+                printWord = printWord + "\r\n\r\nPrep Notes\r\n----------\r\n" + prepNotes;
+                printWord = printWord + "\r\n\r\nCooking Notes\r\n-------------\r\n" + cookingNotes;
+                printWord = printWord + "\r\n\r\nAllergy Notes\r\n-------------\r\n" + allergyNotes;
 
                 printWord += "\r\n------------------------------------------------------\r\n";
                 
@@ -534,18 +534,18 @@ namespace HomeDayCarePlus
             
             
             int rowIdx = -1;
-            int specialID = 0;
+            int selMealID = 0;
             if (mealGridView.Rows.Count > 0)
             {
                 rowIdx = mealGridView.SelectedCells[0].RowIndex;
-                specialID = Convert.ToInt32(mealGridView.Rows[rowIdx].Cells[0].Value);
+                selMealID = Convert.ToInt32(mealGridView.Rows[rowIdx].Cells[0].Value);
             }
             else
-                specialID = -1;
+                selMealID = -1;
 
 
             myDataAccess.closeConnection();
-            childDatabase childForm = new childDatabase(-1,-1,specialID,-1);
+            childDatabase childForm = new childDatabase(-1,-1,selMealID,-1);
             
             childForm.ShowDialog();
             myDataAccess = new dataAccess(Application.StartupPath + @"\" + dataAccess.dbName);
@@ -747,16 +747,16 @@ namespace HomeDayCarePlus
                 schGridView.Rows.Add();
                 schGridView.Rows[schGridView.Rows.Count - 1].Selected = true;
                 schGridView.FirstDisplayedScrollingRowIndex = schGridView.Rows.Count - 1;
-                int specialID = -1;
+                int nextSchID = -1;
                 if (myDataAccess.executeQuery("SELECT MAX(sch_id) from mealschedule"))
                 {
                     if (myDataAccess.getScalar() == DBNull.Value)
-                        specialID = 0;
+                        nextSchID = 0;
                     else
-                        specialID = Convert.ToInt32(myDataAccess.getScalar()) + 1;
+                        nextSchID = Convert.ToInt32(myDataAccess.getScalar()) + 1;
                     try
                     {
-                        schGridView.Rows[schGridView.Rows.Count - 1].Cells[0].Value = Convert.ToString(specialID);
+                        schGridView.Rows[schGridView.Rows.Count - 1].Cells[0].Value = Convert.ToString(nextSchID);
                     }
                     catch (Exception ex)
                     {
@@ -950,13 +950,13 @@ namespace HomeDayCarePlus
             }
 
             string printWord = "";
-            string part1 = "";
-            string buffer2 = "";
+            string schDays = "";
+            string schTitle = "";
             printWord = this.Text + "\r\n" + new string('-', this.Text.Length) + "\r\n\r\n";
             for (int row = startRow; row < endRow; ++row)
             {
-                buffer2 = "Meal Schedule: " + Convert.ToString(schGridView.Rows[row].Cells[1].Value);
-                printWord = printWord + buffer2 + "\r\n" + new string('-', buffer2.Length) + "\r\n\r\n";
+                schTitle = "Meal Schedule: " + Convert.ToString(schGridView.Rows[row].Cells[1].Value);
+                printWord = printWord + schTitle + "\r\n" + new string('-', schTitle.Length) + "\r\n\r\n";
                 for (int col = 0; col < schGridView.Columns.Count; ++col)
                 {
                     if (col == 0)
@@ -964,14 +964,14 @@ namespace HomeDayCarePlus
                         if (myDataAccess.executeQuery("SELECT * FROM mealschedule WHERE sch_id=" +
                             schGridView.Rows[row].Cells[0].Value.ToString()) && myDataAccess.startReader())
                         {
-                            part1 = "";
+                            schDays = "";
                             for (int i = 0; i < dayName.Length; ++i)
                             {
                                 buffer = Convert.ToString(myDataAccess.getColumn(dayName[i].ToLower(), "mealschedule"));
                                 String[] parts = buffer.Trim(',').Split(',');
                                 if (buffer.Length == 0)
                                     continue;
-                                part1 = part1 + dayName[i] + "\r\n" + new string('-', dayName[i].Length) + "\r\n";
+                                schDays = schDays + dayName[i] + "\r\n" + new string('-', dayName[i].Length) + "\r\n";
                                 foreach (String s in parts)
                                 {
                                     if (s.Length == 0)
@@ -982,21 +982,21 @@ namespace HomeDayCarePlus
                                         myDataAccess2.startReader())
                                     {
                                         if (Convert.ToString(myDataAccess2.getColumn("meal_type", "meal")).Length > 0)
-                                            part1 = part1 +
+                                            schDays = schDays +
                                                 Convert.ToString(myDataAccess2.getColumn("meal_time", "meal"))
                                                 + "(" + Convert.ToString(myDataAccess2.getColumn("meal_type","meal")) + 
                                                 ")" + new string(' ',10-Convert.ToString(myDataAccess2.getColumn("meal_type","meal")).Length) + ": "
                                             + Convert.ToString(myDataAccess2.getColumn("name", "meal")) + "\r\n";
                                         else
-                                            part1 = part1 +
+                                            schDays = schDays +
                                                 Convert.ToString(myDataAccess2.getColumn("meal_time", "meal"))
                                             + ": " + Convert.ToString(myDataAccess2.getColumn("name", "meal")) + "\r\n";
                                         myDataAccess2.stopReader();
                                     }
                                 }
-                                part1 = part1 + "\r\n";
+                                schDays = schDays + "\r\n";
                             }
-                            printWord = printWord + part1;
+                            printWord = printWord + schDays;
                         }
                         myDataAccess.stopReader();
                     }
