@@ -158,10 +158,10 @@ namespace HomeDayCarePlus
 								
 						
 					}
-					catch (Exception reportException)
+					catch (Exception ex)
 					{
 						// Display an error message
-						System.Windows.Forms.MessageBox.Show(reportException.ToString());
+						System.Windows.Forms.MessageBox.Show(ex.ToString());
 					}
 				}
 			}
@@ -212,7 +212,6 @@ namespace HomeDayCarePlus
 							{   
 								if (invGridView.Columns[count].Name.Equals("taxable"))
 								{
-									CheckBox cb = new System.Windows.Forms.CheckBox();
 									string val = Convert.ToString(myDataAccess.getColumn( invGridView.Columns[count].Name, "invoice"));
 									val = val.ToLower();
 									if(val.Equals("checked") || val.Equals("true"))
@@ -302,7 +301,7 @@ namespace HomeDayCarePlus
 						myDataAccess.insertData("invoice",columns,values);
 				}	
 			}
-			catch (Exception ex)
+			catch (Exception)
 			{
 				MessageBox.Show("Error Saving Data","Error", MessageBoxButtons.OK, MessageBoxIcon.Error);				
 			}
@@ -386,10 +385,6 @@ namespace HomeDayCarePlus
 			if (cal.chosenDate == false)
 				return;
 			
-			string		newCellInfo	= "";
-			string[] 	fields 		= new string[1];
-			string[]	values 		= new string[1];			
-			
 			invGridView.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = cal.dateValue.ToString("MM/dd/yyyy");
 			
 			if (e.ColumnIndex == 3 )
@@ -412,7 +407,7 @@ namespace HomeDayCarePlus
 				string sortable = val.Substring(6,4) + val.Substring(0,2) + val.Substring(3,2);  
 				invGridView.Rows[rowIdx].Cells[14].Value = sortable;
 			}
-			catch(Exception ex)
+			catch(Exception)
 			{
 			}
 		}

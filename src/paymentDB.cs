@@ -187,12 +187,8 @@ namespace HomeDayCarePlus {
 			}
 			
 			if(myDataAccess.executeQuery("SELECT * FROM invoice WHERE inv_id = " + invID) && myDataAccess.startReader()) {
-				string tmpVal = Convert.ToString(myDataAccess.getColumn("subtotal", "invoice"));
-				char[] chrSet = {'$'};
-				subTotal = tmpVal.Trim(chrSet);
-				tmpVal = Convert.ToString(myDataAccess.getColumn("taxes", "invoice"));
-				chrSet = new char[1] {'$'};
-				taxes = tmpVal.Trim(chrSet);
+				subTotal = Convert.ToString(myDataAccess.getColumn("subtotal", "invoice")).Trim('$');
+				taxes = Convert.ToString(myDataAccess.getColumn("taxes", "invoice")).Trim('$');
 				invBalance = double.Parse(subTotal, NumberStyles.Currency) + double.Parse(taxes, NumberStyles.Currency);
 				myDataAccess.stopReader();
 			}
@@ -359,9 +355,7 @@ namespace HomeDayCarePlus {
 			string invBillingCycle = DateTime.Today.ToShortDateString();
 			string invCustID = "";
 			if(myDataAccess.executeQuery("SELECT * FROM invoice WHERE inv_id = " + invID) && myDataAccess.startReader()) {
-				string tmpAD = Convert.ToString(myDataAccess.getColumn("amount_due", "invoice"));
-				char[] charSet = {'$'};
-				amountDue = tmpAD.Trim(charSet);
+				amountDue = Convert.ToString(myDataAccess.getColumn("amount_due", "invoice")).Trim('$');
 				invBillingCycle = Convert.ToString(myDataAccess.getColumn("date_from", "invoice"));
 				invCustID = Convert.ToString(myDataAccess.getColumn("cust_id", "invoice"));
 				myDataAccess.stopReader();
@@ -391,7 +385,7 @@ namespace HomeDayCarePlus {
 				}
 				
 				prnRec = prnRec + "\r\n______________________________________________________________________________\r\n";
-				prnRec = prnRec + "Invoice #      : " + (new String('0', (8-invID.ToString().Length))) + invID.ToString() +"\r\n";
+				prnRec = prnRec + "Invoice #      : " + new String('0', 8 - invID.Length) + invID +"\r\n";
 				prnRec = prnRec + "Payment Date   : " + payGridView.Rows[rowIdx].Cells[1].Value + "\r\n";
 				prnRec = prnRec + "Week Ending    : " + payGridView.Rows[rowIdx].Cells[2].Value + "\r\n";
 				prnRec = prnRec + "# Weeks        : " + numWks + "\r\n";
