@@ -110,8 +110,6 @@ namespace HomeDayCarePlus
 					}
 					else
 					{
-						numStr = myValue[i].Text.Trim();
-						numStr = numStr.Replace("$", "");
 						if(numStr.Length == 0)
 							numStr = "0.00";
 						if(numStr.IndexOf(".") == -1)
