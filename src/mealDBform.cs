@@ -248,13 +248,13 @@ namespace HomeDayCarePlus
             if (mealGridView.Rows.Count == 0)
                 return;
             string findStr = Convert.ToString(mealGridView.Rows[rowIdx].Cells[0].Value);
-            if (myDataAccess.executeQuery("SELECT * FROM mealschedule WHERE ','||monday LIKE '%," + Convert.ToString(findStr)
-                + ",%'OR ','||tuesday LIKE '%," + Convert.ToString(findStr)
-                + ",%'OR ','||wednesday LIKE'%," + Convert.ToString(findStr)
-                + ",%'OR ','||thursday LIKE'%," + Convert.ToString(findStr)
-                + ",%'OR ','||friday LIKE'%," + Convert.ToString(findStr)
-                + ",%'OR ','||saturday LIKE'%," + Convert.ToString(findStr)
-                + ",%'OR ','||sunday LIKE'%," + Convert.ToString(findStr)
+            if (myDataAccess.executeQuery("SELECT * FROM mealschedule WHERE ','||monday LIKE '%," + findStr
+                + ",%'OR ','||tuesday LIKE '%," + findStr
+                + ",%'OR ','||wednesday LIKE'%," + findStr
+                + ",%'OR ','||thursday LIKE'%," + findStr
+                + ",%'OR ','||friday LIKE'%," + findStr
+                + ",%'OR ','||saturday LIKE'%," + findStr
+                + ",%'OR ','||sunday LIKE'%," + findStr
                 + ",%'") && myDataAccess.startReader() && myDataAccess.hasRows())
             {
                 MessageBox.Show("You cannot delete this meal, you are using it in a meal schedule", "Error", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
